@@ -22,14 +22,19 @@ namespace Dashboard.Service
         NpgsqlTransaction transaction;
         long logTransactionId;
 
-        NpgsqlCommand Command(string sql, IDictionary<string, object> parameters = null)
+        NpgsqlConnection Connection()
         {
             if (connection == null)
             {
                 connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["Dashboard"].ConnectionString);
                 connection.Open();
             }
-            var command = new NpgsqlCommand(sql, connection, transaction);
+            return connection;
+        }
+
+        NpgsqlCommand Command(string sql, IDictionary<string, object> parameters = null)
+        {
+            var command = new NpgsqlCommand(sql, Connection(), transaction);
             foreach (var parameter in parameters ?? new Dictionary<string, object>())
                 command.Parameters.AddWithValue(parameter.Key, parameter.Value ?? DBNull.Value);
             return command;
@@ -140,11 +145,7 @@ namespace Dashboard.Service
 
         public void RollBack_LogRowDetail(long LogRowDetail_ID) => RollBack("LOGROWDETAIL_ID", LogRowDetail_ID);
 
-        public void BeginTransaction()
-        {
-            Command("SELECT 1");
-            transaction = connection.BeginTransaction();
-        }
+        public void BeginTransaction() => transaction = Connection().BeginTransaction();
 
         public void CommitTransaction()
         {
